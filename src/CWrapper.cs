@@ -1,0 +1,13 @@
+using dus.Csharp.App;
+namespace Ixvera.IFace.Ceiadapterimainnode
+{
+    partial class CWrapper
+    {
+        /// <summary>
+        /// Explicit so the type can be created without arguments.
+        /// </summary>
+        public CWrapper()
+        {
+        }
+    }
+}

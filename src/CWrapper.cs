@@ -1,4 +1,3 @@
-using dus.Csharp.App;
 namespace Ixvera.IFace.Ceiadapterimainnode
 {
     partial class CWrapper

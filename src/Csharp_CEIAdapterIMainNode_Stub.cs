@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Dus.Csharp;
 namespace Ixvera.IFace.Ceiadapterimainnode
 {
     /// <summary>

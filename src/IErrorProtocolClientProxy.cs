@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Ixvera.Proglibs.Error;
 using Ixvera.Proglibs.Dus;
-using Ixvera.Proglibs.Nullable;
-using Ixvera.Proglibs.String;
 namespace Ixvera.IFace.Ceiadapterimainnode
 {
 /// <summary>

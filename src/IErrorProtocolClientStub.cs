@@ -17,9 +17,6 @@ namespace Ixvera.IFace.Ceiadapterimainnode
     using uint64_t=System.UInt64;
     using size_t=System.UIntPtr;
     
-    using ErrorInfoData = Ixvera.IFace.Ceiadapterimainnode.ErrorInfoData;
-    using ErrorLocationInfoData = Ixvera.IFace.Ceiadapterimainnode.ErrorLocationInfoData;
-    using ActionRequestReadyData = Ixvera.IFace.Ceiadapterimainnode.ActionRequestReadyData;
 
     /// <summary>
     /// General interface to receive error and action messages

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Ixvera.Proglibs.Dus;
 using static Ixvera.Proglibs.Dus.Dus;
 
-using ceiadapterimainnode_string_ref = Ixvera.IFace.Ceiadapterimainnode.String;
-using ceiadapterimainnode_media_list_ref = Ixvera.IFace.Ceiadapterimainnode.MediaList;
 using ceiadapterimainnode_media_id_ref = Ixvera.IFace.Ceiadapterimainnode.MediaId;
 using ceiadapterimainnode_tray_id_ref = Ixvera.IFace.Ceiadapterimainnode.TrayId;
 

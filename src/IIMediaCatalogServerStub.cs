@@ -17,10 +17,6 @@ namespace Ixvera.IFace.Ceiadapterimainnode
     using uint64_t=System.UInt64;
     using size_t=System.UIntPtr;
     
-    using MediaRegistration = Ixvera.IFace.Ceiadapterimainnode.MediaRegistration;
-    using MediaId = Ixvera.IFace.Ceiadapterimainnode.MediaId;
-    using MediaAssignment = Ixvera.IFace.Ceiadapterimainnode.MediaAssignment;
-    using TrayId = Ixvera.IFace.Ceiadapterimainnode.TrayId;
     
     /// <summary>
     /// Exposes a managed IIMediaCatalogServer to native callers through id-keyed callbacks.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Ixvera.Proglibs.Dus;
 using static Ixvera.Proglibs.Dus.Dus;
 
-using ceiadapterimainnode_string_ref = Ixvera.IFace.Ceiadapterimainnode.String;
 using ceiadapterimainnode_request_id_ref = Ixvera.IFace.Ceiadapterimainnode.RequestId;
 using ceiadapterimainnode_prepare_request_data_ref = Ixvera.IFace.Ceiadapterimainnode.PrepareRequestData;
 using ceiadapterimainnode_print_request_data_ref = Ixvera.IFace.Ceiadapterimainnode.PrintRequestData;

@@ -17,8 +17,6 @@ namespace Ixvera.IFace.Ceiadapterimainnode
     using uint64_t=System.UInt64;
     using size_t=System.UIntPtr;
     
-    using MediaId = Ixvera.IFace.Ceiadapterimainnode.MediaId;
-    using TrayId = Ixvera.IFace.Ceiadapterimainnode.TrayId;
 
     /// <summary>
     /// Managed wrapper over a native media catalog client handle; proxies are shared per handle and

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Ixvera.Proglibs.Dus;
 using static Ixvera.Proglibs.Dus.Dus;
 
-using ceiadapterimainnode_string_ref = Ixvera.IFace.Ceiadapterimainnode.String;
-using ceiadapterimainnode_int_t_ref = Ixvera.IFace.Ceiadapterimainnode.Int_t;
 using ceiadapterimainnode_window_size_request_ready_data_ref = Ixvera.IFace.Ceiadapterimainnode.WindowSizeRequestReadyData;
 using ceiadapterimainnode_request_ready_data_ref = Ixvera.IFace.Ceiadapterimainnode.RequestReadyData;
 using ceiadapterimainnode_print_request_ready_data_ref = Ixvera.IFace.Ceiadapterimainnode.PrintRequestReadyData;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ixvera.Proglibs.Error;
 using Ixvera.Proglibs.Dus;
-using Ixvera.Proglibs.Nullable;
-using Ixvera.Proglibs.String;
 namespace Ixvera.IFace.Ceiadapterimainnode
 {
 /// <summary>

@@ -32,7 +32,7 @@ public class Recorder : DispatchProxy
 
     /// <summary>
     /// A value of the given type with every field set away from its default: records recursively,
-    /// lists with two items.
+    /// lists with two items. Each field must read back what was set.
     /// </summary>
     public static object Sample(Type type)
     {
@@ -56,7 +56,9 @@ public class Recorder : DispatchProxy
         {
             if (property.CanWrite)
             {
-                property.SetValue(value, Sample(property.PropertyType));
+                var field = Sample(property.PropertyType);
+                property.SetValue(value, field);
+                Xunit.Assert.Equal(field, property.GetValue(value));
             }
         }
         return value;

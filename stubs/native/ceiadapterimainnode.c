@@ -27,13 +27,19 @@ typedef struct obj { atomic_int refs; const type *t; int n; slot *s; } obj;
 static char kind(const obj *h, int i) { return h->t->list ? h->t->kinds[0] : h->t->kinds[i]; }
 static const type *sub(const obj *h, int i) { return h->t->sub[h->t->list ? 0 : i]; }
 
-static obj *make(const type *t, int n)
+static obj *alloc(const type *t, int n)
 {
     obj *h = calloc(1, sizeof *h);
     atomic_init(&h->refs, 1);
     h->t = t;
-    h->n = t->list ? n : (int)strlen(t->kinds);
-    h->s = calloc(h->n ? h->n : 1, sizeof(slot));
+    h->n = n;
+    h->s = calloc(n ? n : 1, sizeof(slot));
+    return h;
+}
+
+static obj *make(const type *t, int n)
+{
+    obj *h = alloc(t, t->list ? n : (int)strlen(t->kinds));
     for (int i = 0; i < h->n; i++)
     {
         if (kind(h, i) == 's') h->s[i].s = dup("");
@@ -58,11 +64,7 @@ static void unref(obj *h)
 
 static obj *copy(const obj *h)
 {
-    obj *c = calloc(1, sizeof *c);
-    atomic_init(&c->refs, 1);
-    c->t = h->t;
-    c->n = h->n;
-    c->s = calloc(h->n ? h->n : 1, sizeof(slot));
+    obj *c = alloc(h->t, h->n);
     for (int i = 0; i < h->n; i++)
     {
         if (kind(h, i) == 's') c->s[i].s = dup(h->s[i].s);
@@ -89,11 +91,10 @@ static int equals(const obj *a, const obj *b)
 static void put(obj *h, int i, obj *v) { ref(v); unref(h->s[i].o); h->s[i].o = v; }
 static obj *take(obj *h, int i) { ref(h->s[i].o); return h->s[i].o; }
 
-#define COMMON(T) \
-    void P(T##__add_ref)(obj *h) { ref(h); } \
-    void P(T##__remove_ref)(obj *h) { unref(h); }
 #define REC(T, k, ...) \
-    static const type T_##T = { k, 0, { __VA_ARGS__ } }; COMMON(T) \
+    static const type T_##T = { k, 0, { __VA_ARGS__ } }; \
+    void P(T##__add_ref)(obj *h) { ref(h); } \
+    void P(T##__remove_ref)(obj *h) { unref(h); } \
     obj *P(T##__construct)(void) { return make(&T_##T, 0); } \
     obj *P(T##__copy)(obj *h) { return copy(h); } \
     int P(T##__equals)(obj *a, obj *b) { return equals(a, b); }

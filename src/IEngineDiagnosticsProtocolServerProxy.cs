@@ -6,8 +6,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 {
   /// <summary>
   /// Managed wrapper around a native diagnostics-server handle. Several proxies can exist per
-  /// handle over time, and the native reference is dropped only when the per-handle count reaches
-  /// zero.
+  /// handle over time; each drops its own native reference when it is disposed or collected.
   /// </summary>
   internal class IEngineDiagnosticsProtocolServerProxy : IIEngineDiagnosticsProtocolServer, IDisposable
   {
@@ -27,14 +26,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
     /// <summary>
     /// mObjectReferenceCount counts users of this proxy; mReferenceCounts counts live proxies per
-    /// handle. The native reference is removed only when both reach zero.
+    /// handle. The proxy's native reference is removed when its users reach zero or it is
+    /// collected; the handle's entries go when no proxy is left.
     /// </summary>
     private void Dispose(bool disposing)
     {
       lock (mProxies)
       {
-				// The finalizer never decrements, so a proxy collected without Dispose keeps its
-				// per-handle count and native reference.
+				// A proxy collected without Dispose gives up its per-handle count and native
+				// reference below.
 				if (disposing) //Dispose called explicitly -> decrement now
 				{
 					mObjectReferenceCount--;
@@ -46,7 +46,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
         // mDisposed guards against decrementing the per-handle count twice if Dispose is called
         // again after the count hit zero.
-        if (disposing && mObjectReferenceCount == 0 && !mDisposed)
+        if ((!disposing || mObjectReferenceCount == 0) && !mDisposed)
         {					
           mDisposed = true;
           mReferenceCounts[mHandle]--;
@@ -55,9 +55,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode
           {
             mProxies.Remove(mHandle);
             mReferenceCounts.Remove(mHandle);
-
-            CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__remove_ref(mHandle);
           }
+
+          CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__remove_ref(mHandle);
         }
       }
     }
@@ -70,8 +70,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
     static Dictionary<IntPtr, int> mReferenceCounts = new Dictionary<IntPtr, int>();
 
     /// <summary>
-    /// Each proxy takes its own native reference, released in Dispose once the handle has no
-    /// proxies left.
+    /// Each proxy takes its own native reference, released in Dispose or by the finalizer.
     /// </summary>
     private IEngineDiagnosticsProtocolServerProxy(IntPtr instance) 
     {
@@ -174,8 +173,8 @@ public void UserInteractionRequestReady(UserInteractionData data)
         // instance doesn't exist, create new proxy
         if (obj == null)
         {
-          // A collected proxy never decremented the per-handle count, so a replacement for the
-          // same handle raises it to 2 or more.
+          // A collected proxy whose finalizer has not run yet still counts, so a replacement for
+          // the same handle can raise the count to 2.
           obj = new IEngineDiagnosticsProtocolServerProxy(instance) { mObjectReferenceCount = 1 };
           WeakReference wr = new WeakReference(obj);
           mProxies[instance] = wr;

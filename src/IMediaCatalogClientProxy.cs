@@ -29,7 +29,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 		/// </summary>
 		private static Dictionary<IntPtr, WeakReference> mProxies = new Dictionary<IntPtr, WeakReference>();
 		/// <summary>
-		/// Undisposed proxy objects per handle; zero triggers the single native remove_ref.
+		/// Undisposed proxy objects per handle; zero drops the handle's entries.
 		/// </summary>
 		private static Dictionary<IntPtr, int> mReferenceCounts = new Dictionary<IntPtr, int>();
 
@@ -72,25 +72,26 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
 	            Dus.Trace3("Dispose called object reference count: " + mObjectReferenceCount + ", " +
 	                       "for object: " + mHandle + ", disposing: " + disposing + " , already disposed: " + mDisposed + ".", "DUS");
-	            // A finalizer run before full disposal signals leaked native references.
+	            // A finalizer run before full disposal signals a missed Dispose; the proxy's
+	            // references are released below.
 	            Dus.Assert(disposing || mDisposed, "IPC object not disposed, destructor was called with IPC references left!", "DUS");
 
-	            if(disposing && mObjectReferenceCount == 0)
+	            if(!disposing || mObjectReferenceCount == 0)
 	            {
                     if(!mDisposed)
                     {
                         mDisposed = true;
 
                         // Example: count 2 after a proxy was collected and rebuilt; disposing one
-                        // leaves 1 and the native reference held.
+                        // leaves 1, and each proxy removes its own native reference.
                         mReferenceCounts[mHandle]--;
 
                         if(mReferenceCounts[mHandle] == 0)
                         {
                             mProxies.Remove(mHandle);
                             mReferenceCounts.Remove(mHandle);
-		                    CWrapper.ceiadapterimainnode_i_media_catalog_client__remove_ref(mHandle);
                         }
+		                CWrapper.ceiadapterimainnode_i_media_catalog_client__remove_ref(mHandle);
                     }
 	            }
             }

@@ -30,8 +30,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 		/// </summary>
 		private static Dictionary<IntPtr, WeakReference> mProxies = new Dictionary<IntPtr, WeakReference>();
 		/// <summary>
-		/// Counts proxy objects ever created per handle and not yet disposed; the native reference
-		/// is dropped only when this reaches zero.
+		/// Counts proxy objects created per handle and not yet disposed or collected; the handle's
+		/// entries are dropped when this reaches zero.
 		/// </summary>
 		private static Dictionary<IntPtr, int> mReferenceCounts = new Dictionary<IntPtr, int>();
 
@@ -74,30 +74,28 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
 	            Dus.Trace3("Dispose called object reference count: " + mObjectReferenceCount + ", " +
 	                       "for object: " + mHandle + ", disposing: " + disposing + " , already disposed: " + mDisposed + ".", "DUS");
-	            // Reaching the finalizer without having been fully disposed means native
-	            // references were left held.
+	            // Reaching the finalizer without having been fully disposed means a Dispose was
+	            // missed.
 	            Dus.Assert(disposing || mDisposed, "IPC object not disposed, destructor was called with IPC references left!", "DUS");
 
-	            // The finalizer path never touches shared maps or native references.
-	            if(disposing && mObjectReferenceCount == 0)
+	            // The finalizer path releases what a proxy collected without Dispose still holds.
+	            if(!disposing || mObjectReferenceCount == 0)
 	            {
                     if(!mDisposed)
                     {
                         mDisposed = true;
 
                         // Example: two proxies were created for one handle after the first was
-                        // collected; disposing one leaves the count at 1 and keeps the native
-                        // reference.
+                        // collected; disposing one leaves the count at 1.
                         mReferenceCounts[mHandle]--;
 
                         if(mReferenceCounts[mHandle] == 0)
                         {
                             mProxies.Remove(mHandle);
                             mReferenceCounts.Remove(mHandle);
-		                    // Only one remove_ref is made per handle, although each proxy took its
-		                    // own add_ref in the constructor.
-		                    CWrapper.ceiadapterimainnode_i_media_catalog_server__remove_ref(mHandle);
                         }
+		                // Each proxy removes the reference of its own add_ref in the constructor.
+		                CWrapper.ceiadapterimainnode_i_media_catalog_server__remove_ref(mHandle);
                     }
 	            }
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Ixvera.IFace.Ceiadapterimainnode;
 using Xunit;
 
@@ -88,5 +89,34 @@ public class ProtocolTests
         var fresh = IEngineEventServerStub.CreateHandle(server);
         Assert.NotEqual(id, CWrapper.ceiadapterimainnode_i_engine_event_server__data(fresh));
         CWrapper.ceiadapterimainnode_i_engine_event_server__remove_ref(fresh);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static void DropUndisposed<T>(Func<IntPtr, T> createProxy, IntPtr handle) => createProxy(handle);
+
+    /// <summary>
+    /// A proxy collected without Dispose, then a new proxy for the same handle that is disposed:
+    /// every native reference must go, so the stub releases the object.
+    /// </summary>
+    private static void CollectedProxyThenNewOne<T, TStub>(Func<T, IntPtr> createHandle, Func<IntPtr, T> createProxy, Action<IntPtr> removeRef)
+    {
+        var obj = Recorder.New<T>(out _);
+        var handle = createHandle(obj);
+        DropUndisposed(createProxy, handle);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        var proxy = createProxy(handle);
+        removeRef(handle);
+        ((IDisposable)proxy).Dispose();
+        var stubs = (IDictionary)typeof(TStub).GetField("mStubs", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.False(stubs.Contains(obj));
+    }
+
+    [Fact]
+    public void ProxyCollectedWithoutDisposeReleasesItsNativeReference()
+    {
+        CollectedProxyThenNewOne<IIEngineDiagnosticsProtocolServer, IEngineDiagnosticsProtocolServerStub>(IEngineDiagnosticsProtocolServerStub.CreateHandle, IEngineDiagnosticsProtocolServerProxy.CreateObjFromHandle, CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__remove_ref);
+        CollectedProxyThenNewOne<IIMediaCatalogClient, IMediaCatalogClientStub>(IMediaCatalogClientStub.CreateHandle, IMediaCatalogClientProxy.CreateObjFromHandle, CWrapper.ceiadapterimainnode_i_media_catalog_client__remove_ref);
+        CollectedProxyThenNewOne<IIMediaCatalogServer, IMediaCatalogServerStub>(IMediaCatalogServerStub.CreateHandle, IMediaCatalogServerProxy.CreateObjFromHandle, CWrapper.ceiadapterimainnode_i_media_catalog_server__remove_ref);
     }
 }

@@ -16,8 +16,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 		/// </summary>
 		private static Dictionary<IntPtr, WeakReference> mProxies = new Dictionary<IntPtr, WeakReference>();
 		/// <summary>
-		/// Counts how many live proxy objects share each native handle. The native reference is
-		/// released only when this count reaches zero.
+		/// Counts how many live proxy objects share each native handle. The handle's entries are
+		/// dropped when this count reaches zero.
 		/// </summary>
 		private static Dictionary<IntPtr, Int32> mReferenceCounts = new Dictionary<IntPtr, Int32>();
 		/// <summary>
@@ -35,8 +35,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 		}
 
 		/// <summary>
-		/// The finalizer only asserts that Dispose already ran. It never releases the native
-		/// reference.
+		/// The finalizer asserts that Dispose already ran, and releases what a proxy collected
+		/// without Dispose still holds.
 		/// </summary>
 		~CeiadapterimainnodeProtocolsProxy()
 		{
@@ -67,20 +67,20 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
 				Dus.Assert(disposing || mDisposed,  "IPC object not disposed, destructor was called with IPC references left!");
 
-				// Only the last Dispose call, on a proxy not yet disposed, releases the shared
-				// native reference.
-				if(disposing && mObjectReferenceCount == 0 && !mDisposed)
+				// Only the last Dispose call, or the finalizer, on a proxy not yet disposed, releases
+				// the proxy's native reference.
+				if((!disposing || mObjectReferenceCount == 0) && !mDisposed)
 				{
 					mDisposed = true;
 					// Each proxy object, including one recreated after collection, removes only
-					// its own share of the handle count.
+					// its own share of the handle count and its own reference.
 					var referenceCount = --mReferenceCounts[mHandle];
 					if(mReferenceCounts[mHandle] == 0)
 					{
 						mProxies.Remove(mHandle);
 						mReferenceCounts.Remove(mHandle);
-						CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__remove_ref(mHandle);						
 					}
+					CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__remove_ref(mHandle);
 				}
 			}
 		}
@@ -195,8 +195,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 				var weakReference = new WeakReference(proxy);
 				mProxies[instance] = weakReference;
 
-                // A proxy collected without Dispose leaves its count behind. The new proxy adds to
-                // that count.
+                // A proxy collected without Dispose leaves its count behind until its finalizer
+                // runs. The new proxy adds to that count.
                 if (mReferenceCounts.ContainsKey(instance))
                 {
                     mReferenceCounts[instance] = mReferenceCounts[instance] + 1;

@@ -16,8 +16,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 		/// </summary>
 		private static Dictionary<IntPtr, WeakReference> mProxies = new Dictionary<IntPtr, WeakReference>();
 		/// <summary>
-		/// Counts how many live proxy objects share each native handle. The native reference is
-		/// released only when this count reaches zero.
+		/// Counts how many live proxy objects share each native handle. The handle's entries are
+		/// dropped when this count reaches zero.
 		/// </summary>
 		private static Dictionary<IntPtr, Int32> mReferenceCounts = new Dictionary<IntPtr, Int32>();
 		/// <summary>
@@ -35,8 +35,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 		}
 
 		/// <summary>
-		/// The finalizer never releases native references, because a finalizer runs on another
-		/// thread and the other live objects may be gone. It only asserts that Dispose already ran.
+		/// The finalizer asserts that Dispose already ran, and releases what a proxy collected
+		/// without Dispose still holds.
 		/// </summary>
 		~CeiadapterimainnodeProxy()
 		{
@@ -67,20 +67,20 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
 				Dus.Assert(disposing || mDisposed,  "IPC object not disposed, destructor was called with IPC references left!");
 
-				// Only the last Dispose call, on a proxy not yet disposed, releases anything.
-				// Calling Dispose again after that only lowers the counter further.
-				if(disposing && mObjectReferenceCount == 0 && !mDisposed)
+				// Only the last Dispose call, or the finalizer, on a proxy not yet disposed, releases
+				// anything. Calling Dispose again after that only lowers the counter further.
+				if((!disposing || mObjectReferenceCount == 0) && !mDisposed)
 				{
 					mDisposed = true;
 					// If a proxy was collected and a fresh one was made for the same handle, this
-					// count is 2. Each proxy removes only its own share.
+					// count is 2. Each proxy removes only its own share and its own reference.
 					var referenceCount = --mReferenceCounts[mHandle];
 					if(mReferenceCounts[mHandle] == 0)
 					{
 						mProxies.Remove(mHandle);
 						mReferenceCounts.Remove(mHandle);
-						CWrapper.ceiadapterimainnode_ceiadapterimainnode__remove_ref(mHandle);						
 					}
+					CWrapper.ceiadapterimainnode_ceiadapterimainnode__remove_ref(mHandle);
 				}
 			}
 		}
@@ -144,8 +144,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 				var weakReference = new WeakReference(proxy);
 				mProxies[instance] = weakReference;
 
-                // A proxy that was collected without Dispose leaves its count behind. The new
-                // proxy adds to that count instead of replacing it.
+                // A proxy that was collected without Dispose leaves its count behind until its
+                // finalizer runs. The new proxy adds to that count instead of replacing it.
                 if (mReferenceCounts.ContainsKey(instance))
                 {
                     mReferenceCounts[instance] = mReferenceCounts[instance] + 1;

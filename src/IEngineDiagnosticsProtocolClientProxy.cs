@@ -7,16 +7,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 {
     /// <summary>
     /// Managed proxy over a native diagnostics-client handle. Each proxy holds one native reference
-    /// from its constructor. Proxies sharing a handle are counted in mReferenceCounts, so the
-    /// native reference is released only when the last proxy for that handle is disposed.
+    /// from its constructor. Proxies sharing a handle are counted in mReferenceCounts; each proxy
+    /// releases its own native reference when it is disposed or collected.
     /// </summary>
     class IEngineDiagnosticsProtocolClientProxy : IIEngineDiagnosticsProtocolClient, IDisposable
     {
         private IEngineDiagnosticsProtocolClientProxy(IntPtr instance)
         {
             this.mHandle = instance;
-            // This reference is balanced by the remove_ref in Dispose, and only when the
-            // per-handle count reaches zero.
+            // This reference is balanced by the remove_ref in Dispose, or in the finalizer.
             CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__add_ref(instance);
         }
 
@@ -31,8 +30,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         }
 
         /// <summary>
-        /// The finalizer path (disposing false) never releases native references. It only asserts
-        /// that Dispose already ran, so an undisposed proxy keeps its native reference.
+        /// The finalizer path (disposing false) asserts that Dispose already ran, and releases what
+        /// an undisposed proxy still holds.
         /// </summary>
         private void Dispose(bool disposing)
         {
@@ -50,19 +49,18 @@ namespace Ixvera.IFace.Ceiadapterimainnode
                 // Example: two CreateObjFromHandle calls return the same proxy with count 2. The
                 // first Dispose leaves 1 and does nothing more. The second reaches 0 and runs this
                 // block once, guarded by mDisposed.
-                if (disposing && this.mObjectReferenceCount == 0 && ! mDisposed)
+                if ((!disposing || this.mObjectReferenceCount == 0) && ! mDisposed)
                 {
                     mDisposed = true;
                     mReferenceCounts[mHandle] -= 1;
                     // A handle can have several proxy objects when an earlier one was collected
-                    // before disposal. The native reference is dropped only after the last of them
-                    // is disposed.
+                    // before disposal. Its entries are dropped after the last of them goes.
                     if (mReferenceCounts[mHandle] == 0)
                     {
                         mProxies.Remove(mHandle);
                         mReferenceCounts.Remove(mHandle);
-                        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__remove_ref(mHandle);
                     }
+                    CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__remove_ref(mHandle);
                 }
             }
         }

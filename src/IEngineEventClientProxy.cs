@@ -8,7 +8,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 /// Managed proxy for a native engine event client handle. Two counts are kept:
 /// mObjectReferenceCount counts CreateObjFromHandle hand-outs of this one proxy, and
 /// mReferenceCounts counts live proxies per handle. The native reference taken in the constructor
-/// is released only when both reach zero.
+/// is released when the first reaches zero or the proxy is collected.
 /// </summary>
 internal class IEngineEventClientProxy : IIEngineEventClient, System.IDisposable
 {
@@ -44,8 +44,8 @@ internal class IEngineEventClientProxy : IIEngineEventClient, System.IDisposable
   /// </summary>
   ~IEngineEventClientProxy()
   {
-    // The finalizer never releases the native reference, because Dispose(false) skips the release
-    // branch. It only reports a proxy that was collected without Dispose reaching zero.
+    // The finalizer reports a proxy that was collected without Dispose reaching zero, and
+    // releases its native reference.
     Dispose(false);
   }
 
@@ -97,22 +97,19 @@ internal class IEngineEventClientProxy : IIEngineEventClient, System.IDisposable
 
       // The mDisposed guard makes further Dispose calls after the count hits zero do nothing to
       // the shared per-handle count. The instance count still goes negative.
-      if( disposing && mObjectReferenceCount == 0 && !mDisposed )
+      if( ( !disposing || mObjectReferenceCount == 0 ) && !mDisposed )
       {
         mDisposed = true;
         // Several proxies can exist for one handle when a weak reference died before its proxy was
-        // disposed. The table entry is dropped, and the single native reference released, only
-        // when the last of them goes.
+        // disposed. The table entry is dropped only when the last of them goes.
         mReferenceCounts[ mHandle ]--;
         if( mReferenceCounts[ mHandle ] == 0 )
         {
           mProxies.Remove( mHandle );
           mReferenceCounts.Remove( mHandle );
-          // This releases the one reference taken in the constructor. A handle that
-          // CreateObjFromHandle already registered for this value is never referenced again, so
-          // each handle holds at most one such reference.
-          CWrapper.ceiadapterimainnode_i_engine_event_client__remove_ref( mHandle );
         }
+        // This releases the one reference taken in this proxy's constructor.
+        CWrapper.ceiadapterimainnode_i_engine_event_client__remove_ref( mHandle );
       }
     }
   }
@@ -256,7 +253,7 @@ internal class IEngineEventClientProxy : IIEngineEventClient, System.IDisposable
       if( objectReference == null )
       {
         // The constructor performs the native add_ref. Note that it does so even when
-        // mReferenceCounts already holds this handle from a collected but undisposed proxy.
+        // mReferenceCounts already holds this handle from a collected but unfinalized proxy.
         objectReference = new IEngineEventClientProxy(instance) { mObjectReferenceCount = 1} ;
         // Only a weak reference is stored, so the table alone does not keep the proxy alive.
         // Callers must hold the returned object.

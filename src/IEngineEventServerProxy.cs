@@ -7,8 +7,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 {
     /// <summary>
     /// Managed proxy over a native event-server handle. It keeps the same shared reference counting
-    /// as the diagnostics-client proxy: one native reference per distinct handle, dropped when the
-    /// last proxy is disposed.
+    /// as the diagnostics-client proxy: one native reference per proxy, dropped when the proxy is
+    /// disposed or collected.
     /// </summary>
     class IEngineEventServerProxy : IIEngineEventServer, IDisposable
     {
@@ -20,8 +20,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
         ~IEngineEventServerProxy()
         {
-            // The finalizer only asserts. It never releases the native reference, so the proxy
-            // must be disposed explicitly.
+            // The finalizer asserts that the proxy was disposed explicitly, and releases the native
+            // reference if it was not.
             Dispose(false);
         }
         
@@ -42,18 +42,18 @@ namespace Ixvera.IFace.Ceiadapterimainnode
                 }
                 Ixvera.Proglibs.Dus.Dus.Trace3("Dispose called object reference count: " + this.mObjectReferenceCount + ", for object: " + this.mHandle.ToString() + ", disposing: " + disposing.ToString() + " , already disposed: " + mDisposed.ToString() + ".", "DUS", "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\ceiadapterimainnode.ifcodegen\\generated\\cs\\ceiadapterimainnode\\csharp\\src\\IIEngineEventServer_Impl.cs", 180, "Dispose");
                 Ixvera.Proglibs.Dus.Dus.Assert(disposing || this.mDisposed , "IPC object not disposed, destructor was called with IPC references left!", "DUS", "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\ceiadapterimainnode.ifcodegen\\generated\\cs\\ceiadapterimainnode\\csharp\\src\\IIEngineEventServer_Impl.cs", 181, "Dispose");
-                if (disposing && this.mObjectReferenceCount == 0 && ! mDisposed)
+                if ((!disposing || this.mObjectReferenceCount == 0) && ! mDisposed)
                 {
                     mDisposed = true;
                     mReferenceCounts[mHandle] -= 1;
                     // Several proxies per handle arise when a weakly held proxy is collected and a
-                    // new one is created. remove_ref runs only when the last one is disposed.
+                    // new one is created. Each removes its own reference.
                     if (mReferenceCounts[mHandle] == 0)
                     {
                         mProxies.Remove(mHandle);
                         mReferenceCounts.Remove(mHandle);
-                        CWrapper.ceiadapterimainnode_i_engine_event_server__remove_ref(mHandle);
                     }
+                    CWrapper.ceiadapterimainnode_i_engine_event_server__remove_ref(mHandle);
                 }
             }
         }

@@ -5,8 +5,8 @@ using Ixvera.Proglibs.Dus;
 namespace Ixvera.IFace.Ceiadapterimainnode
 {
 /// <summary>
-/// Managed proxy for a native error protocol client handle. Each handle holds one native reference,
-/// released when every proxy for it has been disposed as many times as it was handed out.
+/// Managed proxy for a native error protocol client handle. Each proxy holds one native reference,
+/// released when it has been disposed as many times as it was handed out, or is collected.
 /// </summary>
 internal class IErrorProtocolClientProxy : IIErrorProtocolClient, System.IDisposable
 {
@@ -41,8 +41,8 @@ internal class IErrorProtocolClientProxy : IIErrorProtocolClient, System.IDispos
   /// </summary>
   ~IErrorProtocolClientProxy()
   {
-    // Collection alone never releases the native reference. This call only asserts that explicit
-    // disposal already happened.
+    // Collection releases the native reference. This call also asserts that explicit disposal
+    // already happened.
     Dispose(false);
   }
 
@@ -92,19 +92,19 @@ internal class IErrorProtocolClientProxy : IIErrorProtocolClient, System.IDispos
 
       // mDisposed makes the per-handle decrement happen once per proxy, even when Dispose is
       // called after the count reached zero.
-      if( disposing && mObjectReferenceCount == 0 && !mDisposed )
+      if( ( !disposing || mObjectReferenceCount == 0 ) && !mDisposed )
       {
         mDisposed = true;
         mReferenceCounts[ mHandle ]--;
-        // Proxies left over from a collected weak entry still count for this handle. The native
-        // reference goes only with the last of them.
+        // Proxies left over from a collected weak entry still count for this handle. The table
+        // entry goes only with the last of them.
         if( mReferenceCounts[ mHandle ] == 0 )
         {
           mProxies.Remove( mHandle );
           mReferenceCounts.Remove( mHandle );
-          // This matches the add_ref of the first proxy created for this handle value.
-          CWrapper.ceiadapterimainnode_i_error_protocol_client__remove_ref( mHandle );
         }
+        // This matches the add_ref in this proxy's constructor.
+        CWrapper.ceiadapterimainnode_i_error_protocol_client__remove_ref( mHandle );
       }
     }
   }

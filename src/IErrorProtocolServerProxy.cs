@@ -6,8 +6,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 {
 /// <summary>
 /// Managed proxy for a native error protocol server handle. It uses the same two-level counting as
-/// the other proxies: hand-outs per proxy, and proxies per handle, with a single native reference
-/// released when both reach zero.
+/// the other proxies: hand-outs per proxy, and proxies per handle, with a native reference per
+/// proxy released when its hand-outs reach zero or it is collected.
 /// </summary>
 internal class IErrorProtocolServerProxy : IIErrorProtocolServer, System.IDisposable
 {
@@ -42,8 +42,8 @@ internal class IErrorProtocolServerProxy : IIErrorProtocolServer, System.IDispos
   /// </summary>
   ~IErrorProtocolServerProxy()
   {
-    // The finalizer never releases the native reference. It only asserts that explicit disposal
-    // already completed.
+    // The finalizer releases the native reference if explicit disposal did not, and asserts that
+    // it already completed.
     Dispose(false);
   }
 
@@ -92,18 +92,18 @@ internal class IErrorProtocolServerProxy : IIErrorProtocolServer, System.IDispos
 
       // After the first time the count reaches zero, mDisposed blocks any second release of the
       // per-handle count.
-      if( disposing && mObjectReferenceCount == 0 && !mDisposed )
+      if( ( !disposing || mObjectReferenceCount == 0 ) && !mDisposed )
       {
         mDisposed = true;
         mReferenceCounts[ mHandle ]--;
         // Other proxies for this handle, left behind when a weak reference died early, keep the
-        // native reference alive until they are disposed too.
+        // table entry until they are disposed or collected too.
         if( mReferenceCounts[ mHandle ] == 0 )
         {
           mProxies.Remove( mHandle );
           mReferenceCounts.Remove( mHandle );
-          CWrapper.ceiadapterimainnode_i_error_protocol_server__remove_ref( mHandle );
         }
+        CWrapper.ceiadapterimainnode_i_error_protocol_server__remove_ref( mHandle );
       }
     }
   }

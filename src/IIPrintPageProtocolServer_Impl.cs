@@ -22,8 +22,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
         /// </summary>
         private static Dictionary<IntPtr, System.WeakReference> mProxies = new Dictionary<IntPtr, WeakReference>(); /** < a (stub) handle is mapped to the unique proxy that lives as long as the remote proces keeps the (server) stub alive, a stub to the server */
         /// <summary>
-        /// Counts proxies created per handle; the native reference is dropped only when this
-        /// reaches zero.
+        /// Counts proxies created per handle; the handle's entries are dropped when this reaches
+        /// zero.
         /// </summary>
         private static Dictionary<IntPtr, int> mReferenceCounts = new Dictionary<IntPtr, int>(); /** < a (stub) handle is mapped to the number of proxies we created in this process and reside in the application heap */
         private IntPtr mHandle = IntPtr.Zero;
@@ -33,8 +33,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
         private IPrintPageProtocolServerProxy(IntPtr instance)
         {
             mHandle = instance;
-            // Each proxy takes one native reference; only the last proxy for the handle gives one
-            // back in Dispose.
+            // Each proxy takes one native reference and gives it back in Dispose or the finalizer.
             CWrapper.ceiadapterimainnode_i_print_page_protocol_server__add_ref(instance);
         }
 
@@ -67,9 +66,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                 // Fires when the finalizer runs on a proxy that was never fully disposed.
                 Dus.Assert(disposing || mDisposed, "IPC object not disposed, destructor was called with IPC references left!", "DUS", "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\ceiadapterimainnode.ifcodegen\\generated\\cs\\ceiadapterimainnode\\csharp\\src\\IIPrintPageProtocolServer_Impl.cs", 181, "Dispose");
 
-                // The finalizer path never releases native references; only explicit disposal
-                // does.
-                if (disposing && mObjectReferenceCount == 0 && !mDisposed)
+                // The finalizer path releases what a proxy collected without Dispose still holds.
+                if ((!disposing || mObjectReferenceCount == 0) && !mDisposed)
                 {
                     mDisposed = true;
 
@@ -81,9 +79,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                     {
                         mProxies.Remove(mHandle);
                         mReferenceCounts.Remove(mHandle);
-
-                        CWrapper.ceiadapterimainnode_i_print_page_protocol_server__remove_ref(mHandle);
                     }
+
+                    CWrapper.ceiadapterimainnode_i_print_page_protocol_server__remove_ref(mHandle);
                 }
             }
         }
@@ -178,7 +176,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                     if (mReferenceCounts.ContainsKey(instance))
                     {
                         // Reached when a previous proxy for this handle was collected without
-                        // Dispose, so its count entry still exists.
+                        // Dispose and not yet finalized, so its count entry still exists.
                         mReferenceCounts[instance]++;
                     }
                     else

@@ -29,8 +29,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
         private IPrintPageProtocolClientProxy(IntPtr instance)
         {
             mHandle = instance;
-            // One native reference per proxy, returned only when the last proxy for the handle is
-            // disposed.
+            // One native reference per proxy, returned when this proxy is disposed or collected.
             CWrapper.ceiadapterimainnode_i_print_page_protocol_client__add_ref(instance);
         }
 
@@ -45,8 +44,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
         }
 
         /// <summary>
-        /// Counts down per Dispose call; the native reference is released only after the proxy
-        /// count and then the per-handle count both reach zero.
+        /// Counts down per Dispose call; the proxy's native reference is released when the proxy
+        /// count reaches zero or the proxy is collected.
         /// </summary>
         void Dispose(bool disposing)
         {
@@ -61,9 +60,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                 // Fires when a proxy reaches its finalizer without having been fully disposed.
                 Dus.Assert(disposing || mDisposed, "IPC object not disposed, destructor was called with IPC references left!", "DUS", "C:\\agent01\\_work\\5\\b\\Release_Win32\\interfaces\\InterMediates\\ceiadapterimainnode.ifcodegen\\generated\\cs\\ceiadapterimainnode\\csharp\\src\\IIPrintPageProtocolClient_Impl.cs", 181, "Dispose");
 
-                // The finalizer never touches native references, so skipping Dispose keeps the
-                // native handle alive.
-                if (disposing && mObjectReferenceCount == 0 && !mDisposed)
+                // The finalizer releases what a proxy collected without Dispose still holds.
+                if ((!disposing || mObjectReferenceCount == 0) && !mDisposed)
                 {
                     mDisposed = true;
 
@@ -73,9 +71,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                     {
                         mProxies.Remove(mHandle);
                         mReferenceCounts.Remove(mHandle);
-
-                        CWrapper.ceiadapterimainnode_i_print_page_protocol_client__remove_ref(mHandle);
                     }
+
+                    CWrapper.ceiadapterimainnode_i_print_page_protocol_client__remove_ref(mHandle);
                 }
             }
         }
@@ -182,8 +180,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                     mProxies[instance] = wr;
                     if (mReferenceCounts.ContainsKey(instance))
                     {
-                        // An earlier proxy for this handle was collected undisposed, so its count
-                        // entry is still present.
+                        // An earlier proxy for this handle was collected undisposed and not yet
+                        // finalized, so its count entry is still present.
                         mReferenceCounts[instance]++;
                     }
                     else

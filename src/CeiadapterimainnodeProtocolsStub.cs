@@ -43,8 +43,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         }
 
         // The id travels as the handle's data pointer and comes back through OnRelease and
-        // GetObjFromHandle; the 2 must match the value passed to is_local.
-        IntPtr createdHandle = CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__construct(callbackDelegates, new IntPtr(serverInstanceReference), 2, onReleaseDelegate);
+        // GetObjFromHandle; the dispatch mode must match the value passed to is_local.
+        IntPtr createdHandle = CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__construct(callbackDelegates, new IntPtr(serverInstanceReference), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
         // Overwrites any stale handle for this object; OnRelease checks the handle before
         // removing, so the newer entry survives.
         mStubs[serverInstance] = createdHandle;
@@ -62,7 +62,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
       lock (mReferences)
       {
-        if (0 != CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__is_local(serverInstance, 2))
+        if (0 != CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__is_local(serverInstance, (int)DispatchMode.IMMEDIATE))
         {
           int instance = (int)(CWrapper.ceiadapterimainnode_ceiadapterimainnode_protocols__data(serverInstance));
           obj = mReferences[instance];

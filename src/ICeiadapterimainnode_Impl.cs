@@ -216,7 +216,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
 				// Both delegates are static fields, so they stay rooted for as long as the native
 				// side may call them.
-				IntPtr handle = CWrapper.ceiadapterimainnode_ceiadapterimainnode__construct(callbackDelegates, new IntPtr(id), 2, onReleaseDelegate);
+				IntPtr handle = CWrapper.ceiadapterimainnode_ceiadapterimainnode__construct(callbackDelegates, new IntPtr(id), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
 
 				mStubs[serverInstance] = handle;
 				return handle;
@@ -231,7 +231,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 			{
 				// Returns null for a handle that is not local, and callers then dereference that
 				// null.
-				if(CWrapper.ceiadapterimainnode_ceiadapterimainnode__is_local(serverInstance, 2) != 0)
+				if(CWrapper.ceiadapterimainnode_ceiadapterimainnode__is_local(serverInstance, (int)DispatchMode.IMMEDIATE) != 0)
 				{
 					instance = mReferences[CWrapper.ceiadapterimainnode_ceiadapterimainnode__data(serverInstance).ToInt32()];
 				}

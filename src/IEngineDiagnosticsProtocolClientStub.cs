@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ixvera.Proglibs.Dus;
 
 
 
@@ -74,9 +75,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode
                     mReferences[tmpInstanceId] = serverInstance;
                 }
 
-                // The value 2 passed here must match the value checked in is_local in
+                // The dispatch mode passed here must match the value checked in is_local in
                 // GetObjFromHandle.
-                IntPtr ret = CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__construct(callbackDelegates, new IntPtr(tmpInstanceId), 2, onReleaseDelegate);
+                IntPtr ret = CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__construct(callbackDelegates, new IntPtr(tmpInstanceId), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
                 mStubs[serverInstance] = ret;
                 return ret;
             }
@@ -91,7 +92,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
             IIEngineDiagnosticsProtocolClient objFromHandle = null;
             lock( mReferences )
             {
-                if (CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__is_local(serverInstance, 2) != 0)
+                if (CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__is_local(serverInstance, (int)DispatchMode.IMMEDIATE) != 0)
                 {
                     IntPtr data = CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_client__data(serverInstance);
                     // ToInt32 recovers the id stored at construct time. The id must fit in 32

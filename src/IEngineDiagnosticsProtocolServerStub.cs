@@ -36,9 +36,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode
           mReferences[serverInstanceReference] = serverInstance;
         }
 
-        // The 2 must match the is_local check in GetObjFromHandle, and the id comes back as the
+        // The dispatch mode must match the is_local check in GetObjFromHandle, and the id comes back as the
         // handle's data pointer.
-        IntPtr createdHandle = CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__construct(callbackDelegates, new IntPtr(serverInstanceReference), 2, onReleaseDelegate);
+        IntPtr createdHandle = CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__construct(callbackDelegates, new IntPtr(serverInstanceReference), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
         mStubs[serverInstance] = createdHandle;
         return createdHandle;
       }
@@ -53,7 +53,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
 
       lock (mReferences)
       {
-        if (0 != CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__is_local(serverInstance, 2))
+        if (0 != CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__is_local(serverInstance, (int)DispatchMode.IMMEDIATE))
         {
           int instance = (int)(CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server__data(serverInstance));
           obj = mReferences[instance];

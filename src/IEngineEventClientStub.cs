@@ -18,7 +18,7 @@ internal class IEngineEventClientStub
   private static System.IntPtr mHandle;
 
   /// <summary>
-  /// Native entry point. If the handle is not local with tag 2, GetObjFromHandle returns null and
+  /// Native entry point. If the handle is not local with the IMMEDIATE mode, GetObjFromHandle returns null and
   /// the call below throws a NullReferenceException.
   /// </summary>
   internal static void BoundTo( System.IntPtr instance,  System.IntPtr peerNative )
@@ -134,9 +134,9 @@ internal class IEngineEventClientStub
           serverId = mIIEngineEventClientId++;
           mReferences[serverId] = serverInstance;
         }
-        // The value 2 is the same tag that is_local checks in GetObjFromHandle, so the two must
+        // The dispatch mode is the same one that is_local checks in GetObjFromHandle, so the two must
         // match.
-        System.IntPtr serverPtr = CWrapper.ceiadapterimainnode_i_engine_event_client__construct( callbackDelegates, new System.IntPtr(serverId), 2, onReleaseDelegate );
+        System.IntPtr serverPtr = CWrapper.ceiadapterimainnode_i_engine_event_client__construct( callbackDelegates, new System.IntPtr(serverId), (int)DispatchMode.IMMEDIATE, onReleaseDelegate );
         mStubs[serverInstance] = serverPtr;
         return serverPtr;
       }
@@ -152,7 +152,7 @@ internal class IEngineEventClientStub
     IIEngineEventClient obj = null;
     lock( mReferences )
     {
-      if( CWrapper.ceiadapterimainnode_i_engine_event_client__is_local(serverInstance, 2)!=0 )
+      if( CWrapper.ceiadapterimainnode_i_engine_event_client__is_local(serverInstance, (int)DispatchMode.IMMEDIATE)!=0 )
       {
         obj = mReferences[CWrapper.ceiadapterimainnode_i_engine_event_client__data(serverInstance).ToInt32( )];
       }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ixvera.Proglibs.Dus;
 
 
 
@@ -56,8 +57,8 @@ namespace Ixvera.IFace.Ceiadapterimainnode
                     mReferences[tmpInstanceId] = serverInstance;
                 }
 
-                // The value 2 must match the one passed to is_local in GetObjFromHandle.
-                IntPtr ret = CWrapper.ceiadapterimainnode_i_engine_event_server__construct(callbackDelegates, new IntPtr(tmpInstanceId), 2, onReleaseDelegate);
+                // The dispatch mode must match the one passed to is_local in GetObjFromHandle.
+                IntPtr ret = CWrapper.ceiadapterimainnode_i_engine_event_server__construct(callbackDelegates, new IntPtr(tmpInstanceId), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
                 mStubs[serverInstance] = ret;
                 return ret;
             }
@@ -72,7 +73,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
             IIEngineEventServer objFromHandle = null;
             lock( mReferences )
             {
-                if (CWrapper.ceiadapterimainnode_i_engine_event_server__is_local(serverInstance, 2) != 0)
+                if (CWrapper.ceiadapterimainnode_i_engine_event_server__is_local(serverInstance, (int)DispatchMode.IMMEDIATE) != 0)
                 {
                     IntPtr data = CWrapper.ceiadapterimainnode_i_engine_event_server__data(serverInstance);
                     int dataInt = data.ToInt32();

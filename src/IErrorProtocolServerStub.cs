@@ -92,8 +92,8 @@ internal class IErrorProtocolServerStub
           serverId = mIIErrorProtocolServerId++;
           mReferences[serverId] = serverInstance;
         }
-        // The tag 2 must equal the one tested in GetObjFromHandle.
-        System.IntPtr serverPtr = CWrapper.ceiadapterimainnode_i_error_protocol_server__construct( callbackDelegates, new System.IntPtr(serverId), 2, onReleaseDelegate );
+        // The dispatch mode must equal the one tested in GetObjFromHandle.
+        System.IntPtr serverPtr = CWrapper.ceiadapterimainnode_i_error_protocol_server__construct( callbackDelegates, new System.IntPtr(serverId), (int)DispatchMode.IMMEDIATE, onReleaseDelegate );
         mStubs[serverInstance] = serverPtr;
         return serverPtr;
       }
@@ -108,7 +108,7 @@ internal class IErrorProtocolServerStub
     IIErrorProtocolServer obj = null;
     lock( mReferences )
     {
-      if( CWrapper.ceiadapterimainnode_i_error_protocol_server__is_local(serverInstance, 2)!=0 )
+      if( CWrapper.ceiadapterimainnode_i_error_protocol_server__is_local(serverInstance, (int)DispatchMode.IMMEDIATE)!=0 )
       {
         obj = mReferences[CWrapper.ceiadapterimainnode_i_error_protocol_server__data(serverInstance).ToInt32( )];
       }

@@ -275,7 +275,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                          mIIPrintPageProtocolServerId++;
                          mReferences[newId] = serverInstance;
                      }
-                     result = CWrapper.ceiadapterimainnode_i_print_page_protocol_server__construct(callbackDelegates, new IntPtr(newId), 2, onReleaseDelegate);
+                     result = CWrapper.ceiadapterimainnode_i_print_page_protocol_server__construct(callbackDelegates, new IntPtr(newId), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
                      mStubs[serverInstance] = result;
                 }
                 return result;
@@ -291,9 +291,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
             IIPrintPageProtocolServer obj = null; 
             lock (mReferences)
             {
-                if (CWrapper.ceiadapterimainnode_i_print_page_protocol_server__is_local(serverInstance, 2) != 0)
+                if (CWrapper.ceiadapterimainnode_i_print_page_protocol_server__is_local(serverInstance, (int)DispatchMode.IMMEDIATE) != 0)
                 {
-                    obj = mReferences[((IntPtr)CWrapper.ceiadapterimainnode_i_print_page_protocol_server__data(serverInstance)).ToInt32()];
+                    obj = mReferences[CWrapper.ceiadapterimainnode_i_print_page_protocol_server__data(serverInstance).ToInt32()];
                 }
             }
             return obj;

@@ -87,7 +87,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
                      }
                      // The id travels as the stub's data pointer and comes back through _data in
                      // GetObjFromHandle and OnRelease.
-                     result = CWrapper.ceiadapterimainnode_i_media_catalog_client__construct(callbackDelegates, new IntPtr(newId), 2, onReleaseDelegate);
+                     result = CWrapper.ceiadapterimainnode_i_media_catalog_client__construct(callbackDelegates, new IntPtr(newId), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
                      mStubs[serverInstance] = result;
                 }
                 return result;
@@ -103,9 +103,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode{
             IIMediaCatalogClient obj = null; 
             lock (mReferences)
             {
-                if (CWrapper.ceiadapterimainnode_i_media_catalog_client__is_local(serverInstance, 2) != 0)
+                if (CWrapper.ceiadapterimainnode_i_media_catalog_client__is_local(serverInstance, (int)DispatchMode.IMMEDIATE) != 0)
                 {
-                    obj = mReferences[((IntPtr)CWrapper.ceiadapterimainnode_i_media_catalog_client__data(serverInstance)).ToInt32()];
+                    obj = mReferences[CWrapper.ceiadapterimainnode_i_media_catalog_client__data(serverInstance).ToInt32()];
                 }
             }
             return obj;

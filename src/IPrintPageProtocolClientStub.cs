@@ -1,6 +1,7 @@
 namespace Ixvera.IFace.Ceiadapterimainnode
 {
     using System;
+    using Ixvera.Proglibs.Dus;
 
     internal class IPrintPageProtocolClientStub
     {
@@ -71,9 +72,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode
                         mIIPrintPageProtocolClientId += 1;
                         mReferences[id] = serverInstance;
                     }
-                    // The id is stored as the native object's data. The 2 must match the value
+                    // The id is stored as the native object's data. The dispatch mode must match the value
                     // that GetObjFromHandle passes to is_local.
-                    handle = CWrapper.ceiadapterimainnode_i_print_page_protocol_client__construct(callbackDelegates, new IntPtr(id), 2, onReleaseDelegate);
+                    handle = CWrapper.ceiadapterimainnode_i_print_page_protocol_client__construct(callbackDelegates, new IntPtr(id), (int)DispatchMode.IMMEDIATE, onReleaseDelegate);
                     // Overwrites any stale handle. OnRelease removes an entry only if it still
                     // holds the handle being released, so the newer handle stays cached.
                     mStubs[serverInstance] = handle;
@@ -91,7 +92,7 @@ namespace Ixvera.IFace.Ceiadapterimainnode
             IIPrintPageProtocolClient result = null;
             lock (mReferences)
             {
-                if (0 != CWrapper.ceiadapterimainnode_i_print_page_protocol_client__is_local(serverInstance, 2))
+                if (0 != CWrapper.ceiadapterimainnode_i_print_page_protocol_client__is_local(serverInstance, (int)DispatchMode.IMMEDIATE))
                 {
                      // Throws if the id was already removed by OnRelease.
                      result = mReferences[CWrapper.ceiadapterimainnode_i_print_page_protocol_client__data(serverInstance).ToInt32()];

@@ -47,10 +47,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 			// Both added references are released after the native comparison.
 			global::System.IntPtr cLhs = lhs.Handle;
 			global::System.IntPtr cRhs = rhs.Handle;
-			bool result_ = CWrapper.ceiadapterimainnode_consumable_used__equals(cLhs, cRhs) != 0;
+			bool result = CWrapper.ceiadapterimainnode_consumable_used__equals(cLhs, cRhs) != 0;
 			CWrapper.ceiadapterimainnode_consumable_used__remove_ref(cLhs);
 			CWrapper.ceiadapterimainnode_consumable_used__remove_ref(cRhs);
-			return result_;
+			return result;
 		}
 		public static bool operator !=(ConsumableUsed lhs, ConsumableUsed rhs) {
 			return !(lhs == rhs);
@@ -89,9 +89,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cThis = Handle;
 				// The consumable type crosses as an int, so no value handle is involved.
 				CWrapper.ceiadapterimainnode_consumable_used_get_consumable(cThis, out cValue);
-				Ixvera.IFace.Ceiadapterimainnode.ConsumableType result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_consumable_type_t_TO_ConsumableType(cValue);
+				Ixvera.IFace.Ceiadapterimainnode.ConsumableType result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_consumable_type_t_TO_ConsumableType(cValue);
 				CWrapper.ceiadapterimainnode_consumable_used__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -107,10 +107,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				CWrapper.ceiadapterimainnode_consumable_used_get_used(cThis, out cHandle);
 				// The Integer64 is converted before its handle is released, since the converter
 				// reads from it.
-				Ixvera.IFace.Ceiadapterimainnode.Integer64 result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_integer64_h_TO_Integer64(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.Integer64 result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_integer64_h_TO_Integer64(cHandle);
 				CWrapper.ceiadapterimainnode_integer64__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_consumable_used__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;

@@ -52,10 +52,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 			// The references added by Handle are released right after the native equals.
 			global::System.IntPtr cLhs = lhs.Handle;
 			global::System.IntPtr cRhs = rhs.Handle;
-			bool result_ = CWrapper.ceiadapterimainnode_d_t_w2_vcurves__equals(cLhs, cRhs) != 0;
+			bool result = CWrapper.ceiadapterimainnode_d_t_w2_vcurves__equals(cLhs, cRhs) != 0;
 			CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cLhs);
 			CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cRhs);
-			return result_;
+			return result;
 		}
 		public static bool operator !=(DTW2Vcurves lhs, DTW2Vcurves rhs) {
 			return !(lhs == rhs);
@@ -104,9 +104,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves_get_checksum(cThis, out cValue);
 				// Checksum is a plain int on both sides. The checksum is only stored here and
 				// never computed from the tables.
-				int result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(cValue);
+				int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(cValue);
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -122,10 +122,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves_get_c(cThis, out cHandle);
 				// The table is converted before its handle is released, because the converter
 				// reads from it.
-				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vtable__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -141,10 +141,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cHandle;
 				global::System.IntPtr cThis = Handle;
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves_get_m(cThis, out cHandle);
-				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vtable__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -159,10 +159,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cHandle;
 				global::System.IntPtr cThis = Handle;
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves_get_y(cThis, out cHandle);
-				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vtable__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -177,10 +177,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cHandle;
 				global::System.IntPtr cThis = Handle;
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves_get_k(cThis, out cHandle);
-				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.DTW2Vtable result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_d_t_w2_vtable_h_TO_DTW2Vtable(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vtable__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_d_t_w2_vcurves__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;

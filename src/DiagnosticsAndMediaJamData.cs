@@ -228,9 +228,9 @@
         int next_action_id;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_enable_next_action_data_get_next_action_id(handle, out next_action_id);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(next_action_id);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(next_action_id);
         CWrapper.ceiadapterimainnode_enable_next_action_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int next_action_id = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
@@ -341,9 +341,9 @@
         int interaction_id;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_user_interaction_data_get_interaction_id(handle, out interaction_id);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(interaction_id);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(interaction_id);
         CWrapper.ceiadapterimainnode_user_interaction_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int interaction_id = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
@@ -355,9 +355,9 @@
         int parameter_value;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_user_interaction_data_get_parameter_value(handle, out parameter_value);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(parameter_value);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(parameter_value);
         CWrapper.ceiadapterimainnode_user_interaction_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int parameter_value = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
@@ -465,9 +465,9 @@
         int parameter_id;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_test_result_data_get_parameter_id(handle, out parameter_id);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(parameter_id);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(parameter_id);
         CWrapper.ceiadapterimainnode_test_result_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int parameter_id = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
@@ -479,9 +479,9 @@
         int parameter_value;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_test_result_data_get_parameter_value(handle, out parameter_value);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(parameter_value);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(parameter_value);
         CWrapper.ceiadapterimainnode_test_result_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int parameter_value = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
@@ -680,9 +680,9 @@
         int media_id;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_media_jam_data_get_media_id(handle, out media_id);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(media_id);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(media_id);
         CWrapper.ceiadapterimainnode_media_jam_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int media_id = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
@@ -716,9 +716,9 @@
         int media_source_id;
         IntPtr handle = Handle;
         CWrapper.ceiadapterimainnode_media_jam_data_get_media_source_id(handle, out media_source_id);
-        int int_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(media_source_id);
+        int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(media_source_id);
         CWrapper.ceiadapterimainnode_media_jam_data__remove_ref(handle);
-        return int_;
+        return result;
       } set {
         IntPtr handle = Handle;
         int media_source_id = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);

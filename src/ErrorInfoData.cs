@@ -190,117 +190,117 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
         private int ErrorCode_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_info_data_get_error_code(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_info_data_get_error_code(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_error_info_data_set_error_code(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data_set_error_code(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
             }
         }
 
         private ErrorType ErrorType_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_info_data_get_error_type(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_info_data_get_error_type(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_error_type_t_TO_ErrorType(fieldValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_ErrorType_TO_ceiadapterimainnode_error_type_t(value);
-                CWrapper.ceiadapterimainnode_error_info_data_set_error_type(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data_set_error_type(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
             }
         }
 
         private string TechnicalMri_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_info_data_get_technical_mri(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_info_data_get_technical_mri(handle, out fieldValue);
                 // The string returned by the getter belongs to this code and is destroyed after
                 // conversion.
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The temporary native string is destroyed after the set call.
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_error_info_data_set_technical_mri(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_error_info_data_set_technical_mri(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
             }
         }
 
         private int UsageCount_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_info_data_get_usage_count(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_info_data_get_usage_count(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_error_info_data_set_usage_count(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data_set_usage_count(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
             }
         }
 
         private string ErrorName_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_info_data_get_error_name(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_info_data_get_error_name(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_error_info_data_set_error_name(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_error_info_data_set_error_name(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
             }
         }
 
         private string ErrorLogString_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_info_data_get_error_log_string(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_info_data_get_error_log_string(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_error_info_data_set_error_log_string(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_error_info_data_set_error_log_string(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_info_data__remove_ref(handle);
             }
         }
     }

@@ -128,18 +128,18 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
         private int Id_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_error_location_get_id(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_error_location_get_id(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_error_location__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_location__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_error_location_set_id(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_error_location__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_error_location_set_id(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_error_location__remove_ref(handle);
             }
         }
     }

@@ -108,13 +108,13 @@ namespace Ixvera.IFace.Ceiadapterimainnode
          */
         public override string ToString()
         {
-            StringBuilder builder_ = new StringBuilder();
-            builder_.Append("Integer64");
-            builder_.Append("; upper=");
-            builder_.Append(Upper.ToString());
-            builder_.Append("; lower=");
-            builder_.Append(Lower.ToString());
-            return builder_.ToString();
+            StringBuilder builder = new StringBuilder();
+            builder.Append("Integer64");
+            builder.Append("; upper=");
+            builder.Append(Upper.ToString());
+            builder.Append("; lower=");
+            builder.Append(Lower.ToString());
+            return builder.ToString();
         }
 
         /// <summary>
@@ -150,14 +150,14 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                int value__;
+                int cVal;
                 // Holds a reference for the duration of the native call and releases it
                 // afterwards.
                 IntPtr cachedHandle = Handle;
-                CWrapper.ceiadapterimainnode_integer64_get_upper(cachedHandle, out value__);
-                int value___ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (value__);
+                CWrapper.ceiadapterimainnode_integer64_get_upper(cachedHandle, out cVal);
+                int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (cVal);
                 CWrapper.ceiadapterimainnode_integer64__remove_ref(cachedHandle);
-                return value___;
+                return result;
             }
 
             set
@@ -175,12 +175,12 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                int value__;
+                int cVal;
                 IntPtr cachedHandle = Handle;
-                CWrapper.ceiadapterimainnode_integer64_get_lower(cachedHandle, out value__);
-                int value___ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (value__);
+                CWrapper.ceiadapterimainnode_integer64_get_lower(cachedHandle, out cVal);
+                int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (cVal);
                 CWrapper.ceiadapterimainnode_integer64__remove_ref(cachedHandle);
-                return value___;
+                return result;
             }
 
             set

@@ -49,10 +49,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 			// returns.
 			global::System.IntPtr cLhs = lhs.Handle;
 			global::System.IntPtr cRhs = rhs.Handle;
-			bool result_ = CWrapper.ceiadapterimainnode_media_assignment__equals(cLhs, cRhs) != 0;
+			bool result = CWrapper.ceiadapterimainnode_media_assignment__equals(cLhs, cRhs) != 0;
 			CWrapper.ceiadapterimainnode_media_assignment__remove_ref(cLhs);
 			CWrapper.ceiadapterimainnode_media_assignment__remove_ref(cRhs);
-			return result_;
+			return result;
 		}
 		public static bool operator !=(MediaAssignment lhs, MediaAssignment rhs) {
 			return !(lhs == rhs);
@@ -92,10 +92,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				CWrapper.ceiadapterimainnode_media_assignment_get_tray_id(cThis, out cHandle);
 				// Converted before the tray id handle is released, since conversion reads through
 				// it.
-				Ixvera.IFace.Ceiadapterimainnode.TrayId result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_tray_id_h_TO_TrayId(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.TrayId result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_tray_id_h_TO_TrayId(cHandle);
 				CWrapper.ceiadapterimainnode_tray_id__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_media_assignment__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -111,10 +111,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cHandle;
 				global::System.IntPtr cThis = Handle;
 				CWrapper.ceiadapterimainnode_media_assignment_get_media_id(cThis, out cHandle);
-				Ixvera.IFace.Ceiadapterimainnode.MediaId result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_id_h_TO_MediaId(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.MediaId result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_id_h_TO_MediaId(cHandle);
 				CWrapper.ceiadapterimainnode_media_id__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_media_assignment__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;

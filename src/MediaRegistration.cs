@@ -57,10 +57,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 			global::System.IntPtr cLhs = lhs.Handle;
 			global::System.IntPtr cRhs = rhs.Handle;
 			// The native equals returns an int, and any nonzero value means equal.
-			bool result_ = CWrapper.ceiadapterimainnode_media_registration__equals(cLhs, cRhs) != 0;
+			bool result = CWrapper.ceiadapterimainnode_media_registration__equals(cLhs, cRhs) != 0;
 			CWrapper.ceiadapterimainnode_media_registration__remove_ref(cLhs);
 			CWrapper.ceiadapterimainnode_media_registration__remove_ref(cRhs);
-			return result_;
+			return result;
 		}
 		public static bool operator !=(MediaRegistration lhs, MediaRegistration rhs) {
 			return !(lhs == rhs);
@@ -114,10 +114,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				CWrapper.ceiadapterimainnode_media_registration_get_media_id(cThis, out cHandle);
 				// The managed value is built before cHandle is released, because the converter
 				// reads from that handle.
-				Ixvera.IFace.Ceiadapterimainnode.MediaId result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_id_h_TO_MediaId(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.MediaId result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_id_h_TO_MediaId(cHandle);
 				CWrapper.ceiadapterimainnode_media_id__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_media_registration__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -135,9 +135,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cThis = Handle;
 				// Orientation crosses as a plain int, so there is no handle of its own to release.
 				CWrapper.ceiadapterimainnode_media_registration_get_orientation(cThis, out cValue);
-				Ixvera.IFace.Ceiadapterimainnode.MediaOrientation result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_orientation_t_TO_MediaOrientation(cValue);
+				Ixvera.IFace.Ceiadapterimainnode.MediaOrientation result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_orientation_t_TO_MediaOrientation(cValue);
 				CWrapper.ceiadapterimainnode_media_registration__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -151,10 +151,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cHandle;
 				global::System.IntPtr cThis = Handle;
 				CWrapper.ceiadapterimainnode_media_registration_get_setting_list(cThis, out cHandle);
-				Ixvera.IFace.Ceiadapterimainnode.SettingList result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_setting_list_h_TO_SettingList(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.SettingList result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_setting_list_h_TO_SettingList(cHandle);
 				CWrapper.ceiadapterimainnode_setting_list__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_media_registration__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;
@@ -169,10 +169,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cHandle;
 				global::System.IntPtr cThis = Handle;
 				CWrapper.ceiadapterimainnode_media_registration_get_print_mode_list(cThis, out cHandle);
-				Ixvera.IFace.Ceiadapterimainnode.PrintModeList result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_print_mode_list_h_TO_PrintModeList(cHandle);
+				Ixvera.IFace.Ceiadapterimainnode.PrintModeList result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_print_mode_list_h_TO_PrintModeList(cHandle);
 				CWrapper.ceiadapterimainnode_print_mode_list__remove_ref(cHandle);
 				CWrapper.ceiadapterimainnode_media_registration__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;

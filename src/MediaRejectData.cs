@@ -222,116 +222,116 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
                 Int32 fieldValue;
                 // Reads the handle through Handle so the native object holds an extra reference
                 // for the duration of the call.
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_media_reject_data_get_media_id(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_media_reject_data_get_media_id(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_media_reject_data_set_media_id(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data_set_media_id(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
             }
         }
 
         private string PrintMode_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The native getter returns a new string object that this code owns, so it is
                 // destroyed right after it is turned into a managed string.
-                CWrapper.ceiadapterimainnode_media_reject_data_get_print_mode(mHandle_, out fieldValue);
+                CWrapper.ceiadapterimainnode_media_reject_data_get_print_mode(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The native string built for the setter is destroyed after the set call, so the
                 // native setter must keep its own copy of the value.
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_media_reject_data_set_print_mode(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_media_reject_data_set_print_mode(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
             }
         }
 
         private int MediaSourceId_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_media_reject_data_get_media_source_id(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_media_reject_data_get_media_source_id(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_media_reject_data_set_media_source_id(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data_set_media_source_id(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
             }
         }
 
         private MediaRejectReason Reason_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_media_reject_data_get_reason(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_media_reject_data_get_reason(handle, out fieldValue);
                 // The raw native integer is mapped to the managed enum by the converter rather
                 // than cast directly.
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_media_reject_reason_t_TO_MediaRejectReason(fieldValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_MediaRejectReason_TO_ceiadapterimainnode_media_reject_reason_t(value);
-                CWrapper.ceiadapterimainnode_media_reject_data_set_reason(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data_set_reason(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
             }
         }
 
         private int WasteCount_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_media_reject_data_get_waste_count(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_media_reject_data_get_waste_count(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_media_reject_data_set_waste_count(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data_set_waste_count(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
             }
         }
 
         private int PrintGapAdjustmentHint_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_media_reject_data_get_print_gap_adjustment_hint(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_media_reject_data_get_print_gap_adjustment_hint(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(fieldValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_int_TO_ceiadapterimainnode__int_t(value);
-                CWrapper.ceiadapterimainnode_media_reject_data_set_print_gap_adjustment_hint(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_media_reject_data_set_print_gap_adjustment_hint(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_media_reject_data__remove_ref(handle);
             }
         }
     }

@@ -143,44 +143,44 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
         private string Key_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The string returned by the getter belongs to this code and is destroyed once
                 // converted.
-                CWrapper.ceiadapterimainnode_replacement_info_get_key(mHandle_, out fieldValue);
+                CWrapper.ceiadapterimainnode_replacement_info_get_key(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The temporary native string is destroyed after the set, so the native setter
                 // cannot keep a pointer to it.
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_replacement_info_set_key(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_replacement_info_set_key(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(handle);
             }
         }
 
         private string Value_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_replacement_info_get_value(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_replacement_info_get_value(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_replacement_info_set_value(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_replacement_info_set_value(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_info__remove_ref(handle);
             }
         }
     }
@@ -357,82 +357,82 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
         private PartType PartType_Impl {
             get {
                 Int32 fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_replacement_data_get_part_type(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_replacement_data_get_part_type(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_part_type_t_TO_PartType(fieldValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_PartType_TO_ceiadapterimainnode_part_type_t(value);
-                CWrapper.ceiadapterimainnode_replacement_data_set_part_type(mHandle_, convertedValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data_set_part_type(handle, convertedValue);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
             }
         }
 
         private string PartPosition_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_replacement_data_get_part_position(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_replacement_data_get_part_position(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_replacement_data_set_part_position(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_replacement_data_set_part_position(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
             }
         }
 
         private string SerialNumber_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
-                CWrapper.ceiadapterimainnode_replacement_data_get_serial_number(mHandle_, out fieldValue);
+                IntPtr handle = Handle;
+                CWrapper.ceiadapterimainnode_replacement_data_get_serial_number(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string(fieldValue);
                 CWrapper.ceiadapterimainnode_string__destruct(fieldValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 var convertedValue = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(value);
-                CWrapper.ceiadapterimainnode_replacement_data_set_serial_number(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_replacement_data_set_serial_number(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_string__destruct(convertedValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
             }
         }
 
         private ReplacementInfoList AdditionalInfo_Impl {
             get {
                 IntPtr fieldValue;
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The getter hands back a counted reference to the native list; it is released
                 // after conversion, so the returned managed list must hold its own reference.
-                CWrapper.ceiadapterimainnode_replacement_data_get_additional_info(mHandle_, out fieldValue);
+                CWrapper.ceiadapterimainnode_replacement_data_get_additional_info(handle, out fieldValue);
                 var value = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_replacement_info_list_h_TO_ReplacementInfoList(fieldValue);
                 CWrapper.ceiadapterimainnode_replacement_info_list__remove_ref(fieldValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
                 return value;
             }
 
             set {
-                IntPtr mHandle_ = Handle;
+                IntPtr handle = Handle;
                 // The converted list handle comes with a reference that is released after the set,
                 // so the data object has to keep its own.
                 var convertedValue = CeiadapterimainnodeConverter.Convert_ReplacementInfoList_TO_ceiadapterimainnode_replacement_info_list_h(value);
-                CWrapper.ceiadapterimainnode_replacement_data_set_additional_info(mHandle_, convertedValue);
+                CWrapper.ceiadapterimainnode_replacement_data_set_additional_info(handle, convertedValue);
                 CWrapper.ceiadapterimainnode_replacement_info_list__remove_ref(convertedValue);
-                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(mHandle_);
+                CWrapper.ceiadapterimainnode_replacement_data__remove_ref(handle);
             }
         }
     }

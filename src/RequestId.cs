@@ -47,10 +47,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 			// References taken by Handle are released after comparing.
 			global::System.IntPtr cLhs = lhs.Handle;
 			global::System.IntPtr cRhs = rhs.Handle;
-			bool result_ = CWrapper.ceiadapterimainnode_request_id__equals(cLhs, cRhs) != 0;
+			bool result = CWrapper.ceiadapterimainnode_request_id__equals(cLhs, cRhs) != 0;
 			CWrapper.ceiadapterimainnode_request_id__remove_ref(cLhs);
 			CWrapper.ceiadapterimainnode_request_id__remove_ref(cRhs);
-			return result_;
+			return result;
 		}
 		public static bool operator !=(RequestId lhs, RequestId rhs) {
 			return !(lhs == rhs);
@@ -84,9 +84,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cThis = Handle;
 				// Id is a plain int, so only the object reference needs releasing afterwards.
 				CWrapper.ceiadapterimainnode_request_id_get_id(cThis, out cValue);
-				int result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(cValue);
+				int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(cValue);
 				CWrapper.ceiadapterimainnode_request_id__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;

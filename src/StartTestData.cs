@@ -105,15 +105,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
          */
         public override string ToString()
         {
-            StringBuilder builder_ = new StringBuilder();
-            builder_.Append("StartTestData");
-            builder_.Append("; test_id=");
-            builder_.Append(TestId.ToString());
-            builder_.Append("; resource_id=");
-            builder_.Append(ResourceId.ToString());
-            builder_.Append("; parameter_value=");
-            builder_.Append(ParameterValue.ToString());
-            return builder_.ToString();
+            StringBuilder builder = new StringBuilder();
+            builder.Append("StartTestData");
+            builder.Append("; test_id=");
+            builder.Append(TestId.ToString());
+            builder.Append("; resource_id=");
+            builder.Append(ResourceId.ToString());
+            builder.Append("; parameter_value=");
+            builder.Append(ParameterValue.ToString());
+            return builder.ToString();
         }
 
         /// <summary>
@@ -147,15 +147,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                IntPtr structData_;
+                IntPtr cVal;
                 IntPtr cachedHandle = Handle;
                 // get_test_id hands back a referenced handle. The converter makes its own copy, so
                 // this reference is dropped right after.
-                CWrapper.ceiadapterimainnode_start_test_data_get_test_id(cachedHandle, out structData_);
-                TestId value__ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_test_id_h_TO_TestId (structData_);
-                CWrapper.ceiadapterimainnode_test_id__remove_ref(structData_);
+                CWrapper.ceiadapterimainnode_start_test_data_get_test_id(cachedHandle, out cVal);
+                TestId result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_test_id_h_TO_TestId (cVal);
+                CWrapper.ceiadapterimainnode_test_id__remove_ref(cVal);
                 CWrapper.ceiadapterimainnode_start_test_data__remove_ref(cachedHandle);
-                return value__;
+                return result;
             }
 
             set
@@ -174,15 +174,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                IntPtr stringData_;
+                IntPtr cVal;
                 IntPtr cachedHandle = Handle;
                 // The returned native string is owned here and destructed once it has been
                 // converted.
-                CWrapper.ceiadapterimainnode_start_test_data_get_resource_id(cachedHandle, out stringData_);
-                string value__ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string (stringData_);
-                CWrapper.ceiadapterimainnode_string__destruct(stringData_);
+                CWrapper.ceiadapterimainnode_start_test_data_get_resource_id(cachedHandle, out cVal);
+                string result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string (cVal);
+                CWrapper.ceiadapterimainnode_string__destruct(cVal);
                 CWrapper.ceiadapterimainnode_start_test_data__remove_ref(cachedHandle);
-                return value__;
+                return result;
             }
 
             set
@@ -201,13 +201,13 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                int value__;
+                int cVal;
                 IntPtr cachedHandle = Handle;
                 // The reference is held only for the native read.
-                CWrapper.ceiadapterimainnode_start_test_data_get_parameter_value(cachedHandle, out value__);
-                int value___ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (value__);
+                CWrapper.ceiadapterimainnode_start_test_data_get_parameter_value(cachedHandle, out cVal);
+                int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (cVal);
                 CWrapper.ceiadapterimainnode_start_test_data__remove_ref(cachedHandle);
-                return value___;
+                return result;
             }
 
             set

@@ -103,13 +103,13 @@ namespace Ixvera.IFace.Ceiadapterimainnode
          */
         public override string ToString()
         {
-            StringBuilder builder_ = new StringBuilder();
-            builder_.Append("StartTestReadyData");
-            builder_.Append("; test_id=");
-            builder_.Append(TestId.ToString());
-            builder_.Append("; result=");
-            builder_.Append(Result.ToString());
-            return builder_.ToString();
+            StringBuilder builder = new StringBuilder();
+            builder.Append("StartTestReadyData");
+            builder.Append("; test_id=");
+            builder.Append(TestId.ToString());
+            builder.Append("; result=");
+            builder.Append(Result.ToString());
+            return builder.ToString();
         }
 
         /// <summary>
@@ -143,15 +143,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                IntPtr structData_;
+                IntPtr cVal;
                 IntPtr cachedHandle = Handle;
                 // The returned TestId handle carries a reference that is dropped after the
                 // converter copies it.
-                CWrapper.ceiadapterimainnode_start_test_ready_data_get_test_id(cachedHandle, out structData_);
-                TestId value__ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_test_id_h_TO_TestId (structData_);
-                CWrapper.ceiadapterimainnode_test_id__remove_ref(structData_);
+                CWrapper.ceiadapterimainnode_start_test_ready_data_get_test_id(cachedHandle, out cVal);
+                TestId result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_test_id_h_TO_TestId (cVal);
+                CWrapper.ceiadapterimainnode_test_id__remove_ref(cVal);
                 CWrapper.ceiadapterimainnode_start_test_ready_data__remove_ref(cachedHandle);
-                return value__;
+                return result;
             }
 
             set
@@ -169,13 +169,13 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                int enumData_;
+                int cVal;
                 IntPtr cachedHandle = Handle;
                 // The enum crosses as an int and is mapped by the converter in both directions.
-                CWrapper.ceiadapterimainnode_start_test_ready_data_get_result(cachedHandle, out enumData_);
-                StartTestResult value__ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_start_test_result_t_TO_StartTestResult (enumData_);
+                CWrapper.ceiadapterimainnode_start_test_ready_data_get_result(cachedHandle, out cVal);
+                StartTestResult result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_start_test_result_t_TO_StartTestResult (cVal);
                 CWrapper.ceiadapterimainnode_start_test_ready_data__remove_ref(cachedHandle);
-                return value__;
+                return result;
             }
 
             set

@@ -101,11 +101,11 @@ namespace Ixvera.IFace.Ceiadapterimainnode
          */
         public override string ToString()
         {
-            StringBuilder builder_ = new StringBuilder();
-            builder_.Append("StopTestData");
-            builder_.Append("; test_id=");
-            builder_.Append(TestId.ToString());
-            return builder_.ToString();
+            StringBuilder builder = new StringBuilder();
+            builder.Append("StopTestData");
+            builder.Append("; test_id=");
+            builder.Append(TestId.ToString());
+            return builder.ToString();
         }
 
         /// <summary>
@@ -139,15 +139,15 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                IntPtr structData_;
+                IntPtr cVal;
                 IntPtr cachedHandle = Handle;
                 // The TestId handle returned by the getter is released after the converter copies
                 // it.
-                CWrapper.ceiadapterimainnode_stop_test_data_get_test_id(cachedHandle, out structData_);
-                TestId value__ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_test_id_h_TO_TestId (structData_);
-                CWrapper.ceiadapterimainnode_test_id__remove_ref(structData_);
+                CWrapper.ceiadapterimainnode_stop_test_data_get_test_id(cachedHandle, out cVal);
+                TestId result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode_test_id_h_TO_TestId (cVal);
+                CWrapper.ceiadapterimainnode_test_id__remove_ref(cVal);
                 CWrapper.ceiadapterimainnode_stop_test_data__remove_ref(cachedHandle);
-                return value__;
+                return result;
             }
 
             set

@@ -102,11 +102,11 @@ namespace Ixvera.IFace.Ceiadapterimainnode
          */
         public override string ToString()
         {
-            StringBuilder builder_ = new StringBuilder();
-            builder_.Append("TestId");
-            builder_.Append("; id=");
-            builder_.Append(Id.ToString());
-            return builder_.ToString();
+            StringBuilder builder = new StringBuilder();
+            builder.Append("TestId");
+            builder.Append("; id=");
+            builder.Append(Id.ToString());
+            return builder.ToString();
         }
 
         /// <summary>
@@ -140,13 +140,13 @@ namespace Ixvera.IFace.Ceiadapterimainnode
         {
             get
             {
-                int value__;
+                int cVal;
                 // The reference is held only for the get_id call.
                 IntPtr cachedHandle = Handle;
-                CWrapper.ceiadapterimainnode_test_id_get_id(cachedHandle, out value__);
-                int value___ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (value__);
+                CWrapper.ceiadapterimainnode_test_id_get_id(cachedHandle, out cVal);
+                int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int (cVal);
                 CWrapper.ceiadapterimainnode_test_id__remove_ref(cachedHandle);
-                return value___;
+                return result;
             }
 
             set

@@ -47,10 +47,10 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 			// Both added references are released once the native equals has answered.
 			global::System.IntPtr cLhs = lhs.Handle;
 			global::System.IntPtr cRhs = rhs.Handle;
-			bool result_ = CWrapper.ceiadapterimainnode_tray_number__equals(cLhs, cRhs) != 0;
+			bool result = CWrapper.ceiadapterimainnode_tray_number__equals(cLhs, cRhs) != 0;
 			CWrapper.ceiadapterimainnode_tray_number__remove_ref(cLhs);
 			CWrapper.ceiadapterimainnode_tray_number__remove_ref(cRhs);
-			return result_;
+			return result;
 		}
 		public static bool operator !=(TrayNumber lhs, TrayNumber rhs) {
 			return !(lhs == rhs);
@@ -87,9 +87,9 @@ namespace Ixvera.IFace.Ceiadapterimainnode {
 				global::System.IntPtr cThis = Handle;
 				// The number is a plain int, so only cThis must be released.
 				CWrapper.ceiadapterimainnode_tray_number_get_number(cThis, out cValue);
-				int result_ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(cValue);
+				int result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__int_t_TO_int(cValue);
 				CWrapper.ceiadapterimainnode_tray_number__remove_ref(cThis);
-				return result_;
+				return result;
 			}
 			set {
 				global::System.IntPtr cThis = Handle;

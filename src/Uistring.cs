@@ -102,11 +102,11 @@ namespace Ixvera.IFace.Ceiadapterimainnode
          */
         public override string ToString()
         {
-            StringBuilder builder_ = new StringBuilder();
-            builder_.Append("Uistring");
-            builder_.Append("; data=");
-             builder_.Append(Data.ToString());
-            return builder_.ToString();
+            StringBuilder builder = new StringBuilder();
+            builder.Append("Uistring");
+            builder.Append("; data=");
+             builder.Append(Data.ToString());
+            return builder.ToString();
         }
 
         /// <summary>
@@ -142,13 +142,13 @@ namespace Ixvera.IFace.Ceiadapterimainnode
             {
                 // get_data hands out a native string that this getter owns. It is converted first
                 // and destructed afterwards, so the managed copy stays valid.
-                IntPtr stringData_;
+                IntPtr cVal;
                 IntPtr cachedHandle = Handle;
-                CWrapper.ceiadapterimainnode_uistring_get_data(cachedHandle, out stringData_);
-                string value__ = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string (stringData_);
-                CWrapper.ceiadapterimainnode_string__destruct(stringData_);
+                CWrapper.ceiadapterimainnode_uistring_get_data(cachedHandle, out cVal);
+                string result = CeiadapterimainnodeConverter.Convert_ceiadapterimainnode__string_h_TO_string (cVal);
+                CWrapper.ceiadapterimainnode_string__destruct(cVal);
                 CWrapper.ceiadapterimainnode_uistring__remove_ref(cachedHandle);
-                return value__;
+                return result;
             }
 
             set

@@ -82,20 +82,20 @@ public void BindTo(string peer)
 {
       // The native string is destroyed right after the call, so the callee must not keep the
       // pointer.
-      IntPtr bindTopeerData = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(peer);
-        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_bind_to(mHandle, bindTopeerData);
+      IntPtr peerHandle = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(peer);
+        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_bind_to(mHandle, peerHandle);
 
-        CWrapper.ceiadapterimainnode_string__destruct(bindTopeerData);
+        CWrapper.ceiadapterimainnode_string__destruct(peerHandle);
 
       
         }
 
 public void UnbindFrom(string peer)
 {
-      IntPtr unbindFrompeerData = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(peer);
-        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_unbind_from(mHandle, unbindFrompeerData);
+      IntPtr peerHandle = CeiadapterimainnodeConverter.Convert_string_TO_ceiadapterimainnode__string_h(peer);
+        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_unbind_from(mHandle, peerHandle);
 
-        CWrapper.ceiadapterimainnode_string__destruct(unbindFrompeerData);
+        CWrapper.ceiadapterimainnode_string__destruct(peerHandle);
 
       
         }
@@ -104,40 +104,40 @@ public void StartTestRequest(StartTestData data)
 {
       // The converted data carries a reference that this side releases after the call; the same
       // pattern holds for the other request methods.
-      IntPtr StartTestRequestdataData = CeiadapterimainnodeConverter.Convert_StartTestData_TO_ceiadapterimainnode_start_test_data_h(data);
-        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_start_test_request(mHandle, StartTestRequestdataData);
+      IntPtr dataHandle = CeiadapterimainnodeConverter.Convert_StartTestData_TO_ceiadapterimainnode_start_test_data_h(data);
+        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_start_test_request(mHandle, dataHandle);
 
-        CWrapper.ceiadapterimainnode_start_test_data__remove_ref(StartTestRequestdataData);
+        CWrapper.ceiadapterimainnode_start_test_data__remove_ref(dataHandle);
 
       
         }
 
 public void StopTestRequest(StopTestData data)
 {
-      IntPtr StopTestRequestdataData = CeiadapterimainnodeConverter.Convert_StopTestData_TO_ceiadapterimainnode_stop_test_data_h(data);
-        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_stop_test_request(mHandle, StopTestRequestdataData);
+      IntPtr dataHandle = CeiadapterimainnodeConverter.Convert_StopTestData_TO_ceiadapterimainnode_stop_test_data_h(data);
+        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_stop_test_request(mHandle, dataHandle);
 
-        CWrapper.ceiadapterimainnode_stop_test_data__remove_ref(StopTestRequestdataData);
+        CWrapper.ceiadapterimainnode_stop_test_data__remove_ref(dataHandle);
 
       
         }
 
 public void EnableNextActionRequestReady(EnableNextActionData data)
 {
-      IntPtr EnableNextActionRequestFromTestReadydataData = CeiadapterimainnodeConverter.Convert_EnableNextActionData_TO_ceiadapterimainnode_enable_next_action_data_h(data);
-        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_enable_next_action_request_ready(mHandle, EnableNextActionRequestFromTestReadydataData);
+      IntPtr dataHandle = CeiadapterimainnodeConverter.Convert_EnableNextActionData_TO_ceiadapterimainnode_enable_next_action_data_h(data);
+        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_enable_next_action_request_ready(mHandle, dataHandle);
 
-        CWrapper.ceiadapterimainnode_enable_next_action_data__remove_ref(EnableNextActionRequestFromTestReadydataData);
+        CWrapper.ceiadapterimainnode_enable_next_action_data__remove_ref(dataHandle);
 
       
         }
 
 public void UserInteractionRequestReady(UserInteractionData data)
 {
-      IntPtr UserInteractionRequestReadydataData = CeiadapterimainnodeConverter.Convert_UserInteractionData_TO_ceiadapterimainnode_user_interaction_data_h(data);
-        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_user_interaction_request_ready(mHandle, UserInteractionRequestReadydataData);
+      IntPtr dataHandle = CeiadapterimainnodeConverter.Convert_UserInteractionData_TO_ceiadapterimainnode_user_interaction_data_h(data);
+        CWrapper.ceiadapterimainnode_i_engine_diagnostics_protocol_server_user_interaction_request_ready(mHandle, dataHandle);
 
-        CWrapper.ceiadapterimainnode_user_interaction_data__remove_ref(UserInteractionRequestReadydataData);
+        CWrapper.ceiadapterimainnode_user_interaction_data__remove_ref(dataHandle);
 
       
         }
